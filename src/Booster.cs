@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Booster : MonoBehaviour {
+	public static bool checkRayCast;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Tryagain_Vallavex : MonoBehaviour {
+	public static bool nextlevel;
+	public static bool fromtryagaincam;
+}

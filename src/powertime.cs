@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class powertime : MonoBehaviour {
+	public static bool poweractive;
+}
