@@ -2,6 +2,9 @@
 // the host registers, and one frame of 1/30 s (start, physics, Update, coroutines, OnGUI).
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("example")]
 
 namespace UnityEngine
 {
