@@ -96,7 +96,7 @@ public static class Scenes
 	{
 		GameObject theme = Obj("Theme" + index, 0, 0, 0, group);
 		Box("RopeSurferRoad-1", 0, -1, 0, 50, 2, 434, theme.transform, false, "Ground");
-		foreach (float lane in new float[] { -17, 0, 16 }) Box("startPoint", lane, 3, -210, 10, 6, 4, theme.transform, true, "startPoint");
+		foreach (float lane in new float[] { -17, 0, 16 }) Box("startPoint", lane, 3, -140, 10, 6, 4, theme.transform, true, "startPoint");
 		track.boosterPlaces[index] = Obj("boosterPlace", 0, 2, 150, theme.transform).transform;
 		if (index != 5)
 		{
@@ -180,7 +180,7 @@ public static class Scenes
 			"storeBACKbtn", "0.15", "1.3", "storetitle", "0.5", "1.3", "storebg", "0.5", "0.5", "storeNEXTbtn", "0.9", "0.5", "storePREVFbtn", "0.1", "0.42",
 			"storeset1", "0.5", "-0.5", "storeset2", "1.5", "-0.5" };
 		for (int i = 0; i < buttons.Length; i += 3)
-			Tex(buttons[i], float.Parse(buttons[i + 1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(buttons[i + 2], System.Globalization.CultureInfo.InvariantCulture), m, buttons[i] == "menuTAP" || buttons[i].StartsWith("store") || buttons[i] == "SettingTITLE" ? 0 : 0.5f);
+			Tex(buttons[i], float.Parse(buttons[i + 1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(buttons[i + 2], System.Globalization.CultureInfo.InvariantCulture), m, "menuTAP SettingTITLE storebg storeNEXTbtn storePREVFbtn".Contains(buttons[i]) ? 0 : 0.5f);
 		Menu_Vallavex menuScript = menu.AddComponent<Menu_Vallavex>();
 		menuScript.Menu = m.gameObject;
 		menuScript.cam = camera.GetComponent<Camera>();

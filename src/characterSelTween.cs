@@ -34,7 +34,7 @@ public class characterSelTween : MonoBehaviour
     public GameObject CharGroup;
     int totallevels = 5;
 	int clickCount= 0;
-    public static string charSelected = string.Empty;
+    public static string charSelected { get { return Menu_Vallavex.charSelected; } set { Menu_Vallavex.charSelected = value; } }
 	#endregion
 	
 	//initial values
@@ -77,6 +77,7 @@ public class characterSelTween : MonoBehaviour
 	{
 		if(Input.GetMouseButtonDown(0))
 		{
+			firstPressPos = new Vector2(Input.mousePosition.x,Input.mousePosition.y);
 			ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 
 			if(Physics.Raycast (ray, out hit))
@@ -324,6 +325,7 @@ public class characterSelTween : MonoBehaviour
 		 {
 		
 		secondPressPos = new Vector2(Input.mousePosition.x,Input.mousePosition.y);
+		currentSwipe = (secondPressPos - firstPressPos).normalized;
 		if(currentSwipe.x<0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f  && index<2)
 		index++;
 		

@@ -40,9 +40,10 @@ namespace UnityEngine
 			routines = new List<Coroutine>();
 			Physics.touching.Clear();
 			Application.loadedLevelName = level;
+			Debug.Log("[level] " + level);
 			Action build;
 			if (scenes.TryGetValue(level, out build)) build();
-			else Debug.Log("[level] no scene named " + level);
+			else Debug.Log("no scene named " + level);
 		}
 
 		public static void Frame()
