@@ -28,11 +28,11 @@ public class Run
 
 	public int Count(string text) { return Regex.Matches(Output, Regex.Escape(text)).Count; }
 
-	// The lines that the command starting with `command` printed, up to the next command.
+	// The lines that the command `command` printed, up to the next command.
 	public string After(string command, int nth = 1)
 	{
 		int at = -1;
-		for (int i = 0; i < nth; i++) at = Output.IndexOf("> " + command, at + 1);
+		for (int i = 0; i < nth; i++) at = Output.IndexOf("> " + command + "\n", at + 1);
 		Assert.True(at >= 0, "no command " + command);
 		int end = Output.IndexOf("\n> ", at + 1);
 		return end < 0 ? Output.Substring(at) : Output.Substring(at, end - at);
