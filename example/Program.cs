@@ -56,7 +56,7 @@ public static class Host
 				else Console.WriteLine("wait SECONDS");
 				return;
 			case "link":
-				WebViewBase view = Engine.Objects.SelectMany(go => go.GetComponentsInChildren<WebViewBase>()).FirstOrDefault(v => v.visible);
+				WebViewBase view = Engine.Objects.SelectMany(go => go.GetComponentsInChildren<WebViewBase>()).LastOrDefault(v => v.visible);
 				if (view == null) Console.WriteLine("no web view is showing");
 				else { view.LoadURL(rest); Engine.Frame(); }
 				return;
