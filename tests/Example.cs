@@ -40,11 +40,11 @@ public class Run
 
 	static float F(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
 
-	// The position that `show NAME` printed, the nth time.
-	public float[] Position(string name, int nth = 1)
+	// The position (or angles) that `show NAME` printed, the nth time.
+	public float[] Position(string name, int nth = 1, string what = "position")
 	{
-		Match m = Regex.Match(After("show " + name, nth), @"position \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)");
-		Assert.True(m.Success, "no position for " + name);
+		Match m = Regex.Match(After("show " + name, nth), what + @" \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)");
+		Assert.True(m.Success, "no " + what + " for " + name);
 		return new[] { F(m.Groups[1].Value), F(m.Groups[2].Value), F(m.Groups[3].Value) };
 	}
 }
