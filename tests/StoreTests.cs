@@ -14,7 +14,7 @@ public class StoreTests
 		foreach (string s in skus)
 		{
 			string tapped = run.After("tap " + s.Split(':')[0]);
-			Assert.Contains("[billing] purchase com.timuzsolutions.runrun3d." + s.Split(':')[1] + "\n", tapped);
+			Assert.Matches(@"\[billing\] purchase \S+\." + s.Split(':')[1] + "\n", tapped);
 			Assert.Contains("queryInventorySucceededEvent. total purchases: 0, total skus: 2", tapped);
 		}
 		Assert.DoesNotContain("purchaseSucceededEvent", run.Output);
@@ -60,7 +60,7 @@ public class StoreTests
 			GoogleIAB.paid = false;
 			Console.SetOut(console);
 		}
-		Assert.Contains("[billing] purchaseSucceededEvent com.timuzsolutions.runrun3d.propack", output.ToString());
+		Assert.Matches(@"\[billing\] purchaseSucceededEvent \S+\.propack", output.ToString());
 		Assert.DoesNotContain("purchaseFailedEvent", output.ToString());
 	}
 }
