@@ -85,7 +85,7 @@ namespace UnityEngine
 				foreach (Collider other in all)
 				{
 					if (other == own || !own.Overlaps(other)) continue;
-					if (Ignored(own, other) && !own.isTrigger && !other.isTrigger) continue;
+					if (Ignored(own, other)) continue;
 					now.Add((own, other));
 					if (touching.Contains((own, other))) continue;
 					if (own.isTrigger || other.isTrigger)
