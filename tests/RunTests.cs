@@ -27,12 +27,15 @@ public class RunTests
 	}
 
 	[Fact]
-	public void SlideObstacleSparesOnlyARollingRunner()
+	public void SlideObstacleSparesOnlyARollingRunnerAndBox005StopsIt()
 	{
 		Run standing = Run.Scene("Game", "", "tap startgme", "swipe 300 300 200 0", "wait 1", "show Player");
 		Assert.InRange(standing.Position("Player")[2], 1290, 1300);
 		Run rolling = Run.Scene("Game", "", "tap startgme", "swipe 300 300 200 0", "wait 0.2", "swipe 300 300 0 -200", "wait 0.5", "show Player");
 		Assert.Contains("Dead=False", rolling.After("show Player"));
+		Run box = Run.Scene("Game", "", "tap startgme", "swipe 300 300 -200 0", "wait 1.5", "show Player");
+		Assert.Contains("Dead=True", box.After("show Player"));
+		Assert.InRange(box.Position("Player")[2], 1350, 1360);
 	}
 
 	[Fact]
