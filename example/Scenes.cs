@@ -163,25 +163,27 @@ public static class Scenes
 		magnetTrigger.AddComponent<Magnet>();
 
 		// The menu: its panels' buttons slide between these marks.
-		string[] marks = { "MenuFooterMain", "0.5", "0.1", "MenuFooterdwn", "0.5", "-0.3", "MenuHeaderMain", "0.5", "0.9", "MenuHeaderup", "0.5", "1.3",
-			"setingBgMain", "0.5", "0.5", "setingBgDwn", "0.5", "-0.6", "setingSoundMain", "0.8", "0.55", "setingSoundDwn", "1.5", "0.55",
-			"setingTitleMain", "0.5", "0.75", "setingTitleUp", "0.5", "1.3", "setingFBMain", "0.5", "0.35", "setingFBDwn", "0.5", "-0.3",
-			"chermainposs", "0.5", "0.3", "Upcheiconmain", "0.5", "0.3", "storesetmainposs", "0.5", "0.5", "storesettopposs", "-0.5", "1.5", "storesetdwnposs", "1.5", "-0.5" };
-		for (int i = 0; i < marks.Length; i += 3) Obj(marks[i], float.Parse(marks[i + 1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(marks[i + 2], System.Globalization.CultureInfo.InvariantCulture));
+		(string, float, float)[] marks = { ("MenuFooterMain", 0.5f, 0.1f), ("MenuFooterdwn", 0.5f, -0.3f), ("MenuHeaderMain", 0.5f, 0.9f), ("MenuHeaderup", 0.5f, 1.3f),
+			("setingBgMain", 0.5f, 0.5f), ("setingBgDwn", 0.5f, -0.6f), ("setingSoundMain", 0.8f, 0.55f), ("setingSoundDwn", 1.5f, 0.55f),
+			("setingTitleMain", 0.5f, 0.75f), ("setingTitleUp", 0.5f, 1.3f), ("setingFBMain", 0.5f, 0.35f), ("setingFBDwn", 0.5f, -0.3f),
+			("chermainposs", 0.5f, 0.3f), ("Upcheiconmain", 0.5f, 0.3f), ("storesetmainposs", 0.5f, 0.5f), ("storesettopposs", -0.5f, 1.5f),
+			("storesetdwnposs", 1.5f, -0.5f) };
+		foreach ((string name, float x, float y) in marks) Obj(name, x, y);
 		Text("totalkeystext", 0.3f, 1.0f);
 		Text("Coins", 0.7f, 1.0f);
 		GameObject menu = Obj("Menu");
 		menu.AddComponent<AudioSource>();
 		Transform m = Obj("MenuGUI", 0, 0, 0, menu.transform).transform;
-		string[] buttons = { "menuMGbtn", "0.2", "-0.3", "menuSTOREbtn", "0.5", "-0.3", "menuUGbtn", "0.8", "-0.3",
-			"menuSETINGbtn", "0.15", "1.3", "menuACHIVbtn", "0.4", "1.3", "menuLBbtn", "0.65", "1.3", "menuCOIN", "0.88", "1.3", "menuTitle", "0.5", "1.3", "menuTAP", "0.5", "0.45",
-			"upgSTOREbtn", "0.2", "-0.3", "upgBUYbtn", "0.5", "-0.3", "upgPLAYbtn", "0.8", "-0.3", "upgiconbkbtn", "0.5", "-0.44", "upgBACKbtn", "0.15", "1.3", "upgupgtitlebtn", "0.5", "1.3",
-			"upgCHER1btn", "0.1", "-0.3", "upgCHER2btn", "0.3", "-0.3", "upgCHER3btn", "0.5", "-0.3", "upgCHER4btn", "0.7", "-0.3", "upgCHER5btn", "0.9", "-0.3",
-			"SettingBG", "0.5", "-0.6", "SettingCLOSE", "0.85", "1.3", "SettingTITLE", "0.5", "0.75", "SettingSOUND", "1.5", "0.55", "SettingFB", "0.5", "-0.3",
-			"storeBACKbtn", "0.15", "1.3", "storetitle", "0.5", "1.3", "storebg", "0.5", "0.5", "storeNEXTbtn", "0.9", "0.5", "storePREVFbtn", "0.1", "0.42",
-			"storeset1", "0.5", "-0.5", "storeset2", "1.5", "-0.5" };
-		for (int i = 0; i < buttons.Length; i += 3)
-			Tex(buttons[i], float.Parse(buttons[i + 1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(buttons[i + 2], System.Globalization.CultureInfo.InvariantCulture), m, "menuTAP SettingTITLE storebg storeNEXTbtn storePREVFbtn".Contains(buttons[i]) ? 0 : 0.5f);
+		(string, float, float)[] buttons = { ("menuMGbtn", 0.2f, -0.3f), ("menuSTOREbtn", 0.5f, -0.3f), ("menuUGbtn", 0.8f, -0.3f), ("menuSETINGbtn", 0.15f, 1.3f),
+			("menuACHIVbtn", 0.4f, 1.3f), ("menuLBbtn", 0.65f, 1.3f), ("menuCOIN", 0.88f, 1.3f), ("menuTitle", 0.5f, 1.3f),
+			("menuTAP", 0.5f, 0.45f), ("upgSTOREbtn", 0.2f, -0.3f), ("upgBUYbtn", 0.5f, -0.3f), ("upgPLAYbtn", 0.8f, -0.3f),
+			("upgiconbkbtn", 0.5f, -0.44f), ("upgBACKbtn", 0.15f, 1.3f), ("upgupgtitlebtn", 0.5f, 1.3f), ("upgCHER1btn", 0.1f, -0.3f),
+			("upgCHER2btn", 0.3f, -0.3f), ("upgCHER3btn", 0.5f, -0.3f), ("upgCHER4btn", 0.7f, -0.3f), ("upgCHER5btn", 0.9f, -0.3f),
+			("SettingBG", 0.5f, -0.6f), ("SettingCLOSE", 0.85f, 1.3f), ("SettingTITLE", 0.5f, 0.75f), ("SettingSOUND", 1.5f, 0.55f),
+			("SettingFB", 0.5f, -0.3f), ("storeBACKbtn", 0.15f, 1.3f), ("storetitle", 0.5f, 1.3f), ("storebg", 0.5f, 0.5f),
+			("storeNEXTbtn", 0.9f, 0.5f), ("storePREVFbtn", 0.1f, 0.42f), ("storeset1", 0.5f, -0.5f), ("storeset2", 1.5f, -0.5f) };
+		foreach ((string name, float x, float y) in buttons)
+			Tex(name, x, y, m, "menuTAP SettingTITLE storebg storeNEXTbtn storePREVFbtn".Contains(name) ? 0 : 0.5f);
 		Menu_Vallavex menuScript = menu.AddComponent<Menu_Vallavex>();
 		menuScript.Menu = m.gameObject;
 		menuScript.cam = camera.GetComponent<Camera>();
