@@ -132,12 +132,13 @@ namespace UnityEngine
 		{
 			hit = new RaycastHit();
 			float best = distance;
+			float[] o = { origin.x, origin.y, origin.z }, d = { direction.x, direction.y, direction.z };
 			foreach (Collider c in Colliders())
 			{
 				float near = 0, far = float.MaxValue;
 				bool inside = true, miss = false;
-				float[] o = { origin.x, origin.y, origin.z }, d = { direction.x, direction.y, direction.z };
-				float[] lo = { c.Min.x, c.Min.y, c.Min.z }, hi = { c.Max.x, c.Max.y, c.Max.z };
+				Vector3 min = c.Min, max = c.Max;
+				float[] lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
 				for (int i = 0; i < 3 && !miss; i++)
 				{
 					if (o[i] < lo[i] || o[i] > hi[i]) inside = false;
