@@ -15,7 +15,7 @@ public class RopeJarAnimScript : MonoBehaviour {
 		if(!ismoveto)
 		iTween.RotateTo(gameObject, iTween.Hash(axis, -65, "time", time, "easeType", "easeInOutQuad", "OnComplete", "onComp1"));
 	    else
-		iTween.MoveTo(gameObject, iTween.Hash(moveaxis, movefrom, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp3"));
+		iTween.MoveTo(gameObject, iTween.Hash(moveaxis, movefrom, "time", movetime, "easeType", "easeInOutQuad", "OnComplete", "onComp4"));
 	}
 
 	void onComp1()

@@ -1,6 +1,6 @@
 /*
  * Sizes a promo banner and its close button from screen width. The close button appears once
- * LoadXML.promoImage is set. While a press is held, touching the close button hides both, and
+ * LoadXML.promoImage is set. Where a press starts, touching the close button hides both, and
  * touching the banner calls gameConfigs.promoUs.
  */
 using UnityEngine;
@@ -24,7 +24,7 @@ private bool promoClosed;
 	
 	// Update is called once per frame
 	void Update () {
-		if(Input.GetMouseButton(0))
+		if(Input.GetMouseButtonDown(0))
 		{
 			MovementControl(Input.mousePosition);
 		}
