@@ -116,6 +116,7 @@ public static class Host
 		Rigidbody body = go.rigidbody;
 		if (body != null) Console.WriteLine("  velocity " + body.velocity + " gravity " + body.useGravity + " spin cap " + body.maxAngularVelocity.ToString(inv));
 		if (go.collider != null) Console.WriteLine("  collider " + (go.collider.enabled ? "on" : "off"));
+		if (go.audio != null) Console.WriteLine("  sound volume " + AudioListener.volume.ToString(inv));
 		if (go.guiTexture != null) Console.WriteLine("  texture " + (go.guiTexture.texture == null ? "none" : go.guiTexture.texture.name) + " inset " + go.guiTexture.pixelInset.width.ToString(inv) + "x" + go.guiTexture.pixelInset.height.ToString(inv) + " alpha " + go.guiTexture.color.a.ToString(inv));
 		if (go.renderer != null && go.renderer.material.mainTexture != null) Console.WriteLine("  material " + go.renderer.material.mainTexture.name);
 	}

@@ -235,7 +235,7 @@ public static class Scenes
 		pieces.objects = new[] { Obj("piece1", 5, 1, 10, themeObjects.transform), Obj("piece2", 5, 2, 20, themeObjects.transform), Obj("piece3", 5, 3, 30, themeObjects.transform) };
 		GUIText label = Text("SwipeLabel", 0.5f, 0.2f);
 		label.gameObject.AddComponent<controlsCheck>().gText = label;
-		Obj("Ball").AddComponent<ballDestroy>();
+		Obj("Ball").AddComponent<ballDestroy>().level = 2;
 		Obj("ScoreManager").AddComponent<ScoreManager>();
 	}
 

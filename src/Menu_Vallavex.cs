@@ -143,7 +143,7 @@ public class Menu_Vallavex : MonoBehaviour
 
 		void Update ()
 		{
-				if (mute.mute1 != true) {
+				if (mute.mute1 == true) {
 						AudioListener.volume = 1;
 				}
 

@@ -198,8 +198,8 @@ public class PlyerMStright : MonoBehaviour
 	            if (transform.position.y < -4)
 	            {
 	                StartCoroutine(FallDown());
-	                waterPartcls.transform.position = fallPos;
 	                fallPos = myplayer.transform.position - new Vector3(0, 2, 0);
+	                waterPartcls.transform.position = fallPos;
 	                feltDown = true;
 	                transform.rigidbody.useGravity = false;
 	                transform.position = new Vector3(transform.position.x, 40, transform.position.z);
@@ -466,7 +466,7 @@ public class PlyerMStright : MonoBehaviour
 			{
 			audio.PlayOneShot(magnetClip);
 			forparticals = true;
-			tempBoosterSpeed=PlayerVelocity;
+			if(!boosterEnabled) tempBoosterSpeed=PlayerVelocity;
 				boosterEnabled=true;
 				boosteractive = true;
 				forfly = true;
@@ -474,9 +474,10 @@ public class PlyerMStright : MonoBehaviour
 				transform.position = new Vector3(transform.position.x, 45, transform.position.z);
 				transform.rigidbody.velocity = Vector3.zero;
 				SmoothFollowCs.mee.runOnGround = false;
-				currentPlayerSpeed = PlayerVelocity;
+				currentPlayerSpeed = tempBoosterSpeed;
 				PlayerVelocity = PlayerVelocity + 50;
-				StartCoroutine(removeBooster());
+				StopCoroutine("removeBooster");
+				StartCoroutine("removeBooster");
 				StartCoroutine(addtheme());
 				anim.SetBool("Fly",true);
 			}

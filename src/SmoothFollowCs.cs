@@ -187,7 +187,7 @@ public class SmoothFollowCs : MonoBehaviour
 
 						// Closes part of the gap each frame. At 60 fps with damping 7, that is
 						// about 0.117 of the gap.
-						transform.position = Vector3.Lerp(transform.position, wantedPosition, Time.deltaTime * damping);
+						requiredPos = transform.position = Vector3.Lerp(transform.position, wantedPosition, Time.deltaTime * damping);
 
 
 
@@ -305,8 +305,7 @@ public class SmoothFollowCs : MonoBehaviour
 						}
 
 						// presX and presY were read after the follow step above, so this builds on
-						// it. If no branch set requiredPos this frame, the value from an earlier
-						// frame is applied again.
+						// it. If no branch set requiredPos this frame, the follow step stands.
 						transform.position = requiredPos;
 
  								

@@ -3,7 +3,7 @@
  */
 using UnityEngine;
 public class ballDestroy : MonoBehaviour {
-	private int level;
+	public int level;
 	int giveScore;
 	int score=0;
 

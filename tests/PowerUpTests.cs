@@ -36,8 +36,11 @@ public class PowerUpTests
 	[Fact]
 	public void BoosterLiftsTheRunnerOverObstaclesUntilItEnds()
 	{
-		Run run = Run.Scene("Game", "", "tap startgme", "wait 1.9", "swipe 300 300 -200 0", "wait 1.8", "show Player",
-			"swipe 300 300 200 0", "swipe 300 300 200 0", "wait 5", "show Player", "wait 8", "show Player");
+		string[] frames = Enumerable.Range(0, 54).SelectMany(i => new[] { "wait 0.0333", "show Main Camera" }).ToArray();
+		Run run = Run.Scene("Game", "", new[] { "tap startgme", "wait 1.9", "swipe 300 300 -200 0" }.Concat(frames).Concat(new[] { "show Player",
+			"swipe 300 300 200 0", "swipe 300 300 200 0", "wait 5", "show Player", "wait 8", "show Player" }).ToArray());
+		float[] camera = Enumerable.Range(1, 54).Select(i => run.Position("Main Camera", i)[2]).ToArray();
+		Assert.All(camera.Skip(1).Zip(camera), z => Assert.True(z.First > z.Second, "the camera follows the runner in every frame, the booster's first too"));
 		string flying = run.After("show Player", 1);
 		Assert.Equal(45, run.Position("Player", 1)[1]);
 		Assert.Contains("velocity (0, 0, 150) gravity False", flying);

@@ -33,12 +33,14 @@ public class ScenePieceTests
 	}
 
 	[Fact]
-	public void ThemeObjectsMoveToLanesButTheLast()
+	public void ThemeObjectsEachMoveToALaneKeepingHeightAndPlace()
 	{
 		Run run = Run.Scene("Game", "", "wait 0.2", "call ThemeObjects randomObjs", "show piece1", "show piece2", "show piece3");
-		foreach (string piece in new[] { "piece1", "piece2" }) Assert.Contains(run.Position(piece)[0] - 100, new float[] { -11, 0, 11 });
-		Assert.Equal(new float[] { 100, 2, 1280 }.Skip(1), run.Position("piece2").Skip(1));
-		Assert.Equal(new float[] { 105, 3, 1290 }, run.Position("piece3"));
+		for (int i = 1; i <= 3; i++)
+		{
+			Assert.Contains(run.Position("piece" + i)[0] - 100, new float[] { -11, 0, 11 });
+			Assert.Equal(new float[] { i, 1260 + i * 10 }, run.Position("piece" + i).Skip(1));
+		}
 	}
 
 	[Fact]
@@ -51,9 +53,9 @@ public class ScenePieceTests
 	}
 
 	[Fact]
-	public void BallAddsTenToTheSavedScore()
+	public void BallOnLevelTwoAddsTwentyToTheSavedScore()
 	{
 		Run run = Run.Scene("Game", "Score=5", "wait 0.2", "call Ball ScoreOnDestroy", "call Ball ScoreOnDestroy");
-		Assert.Equal("25", run.Prefs["Score"]);
+		Assert.Equal("45", run.Prefs["Score"]);
 	}
 }

@@ -3,13 +3,14 @@ public class StartTests
 	[Fact]
 	public void EachSceneStartsThroughTheExample()
 	{
-		Run game = Run.Scene("Game", "", "wait 2", "show", "show Nobody", "jump", "show Player");
+		Run game = Run.Scene("Game", "", "wait 2", "show", "show Nobody", "jump", "show Player", "show Menu");
 		Assert.Contains("text totalkeystext: 3", game.Output);
 		Assert.Contains("text Coins: 0", game.Output);
 		Assert.Equal("3", game.Prefs["Keys"]);
 		Assert.Contains("no object Nobody", game.Output);
 		Assert.Contains("unknown command: jump", game.Output);
 		Assert.Contains("Player active position", game.Output);
+		Assert.Contains("sound volume 0", game.After("show Menu"));
 
 		Run selection = Run.Scene("characterSelection", "Coins=300", "wait 1", "show", "tap playOrBuys", "wait 1", "show");
 		Assert.Contains("text TotalCoins: 300", selection.Output);
