@@ -15,10 +15,9 @@ internal class WebViewCallbackTest : Kogarasi.WebView.IWebViewCallback
 
 
 		string[] urlparts = url.Split ('=');
-		if (urlparts.Length > 1 && (urlparts [1].Length) > 8) {
+		if (urlparts.Length > 1 && urlparts [1].Length > 8) {
 			//specific game id
-			string tempID = "market://details?id=" + urlparts [1];
-			Application.OpenURL (tempID);
+			Application.OpenURL ("market://details?id=" + urlparts [1]);
 
 		} else {
 
@@ -48,14 +47,14 @@ internal class WebViewCallbackTest2 : Kogarasi.WebView.IWebViewCallback
 	public void onLoadStart( string url )
 	{
 
-		string buu = string.Empty;
+		string answer = string.Empty;
 
 		string[] parts = url.Split ('=');
 		if (parts.Length > 1) {
-			buu = parts [1];
+			answer = parts [1];
 		}	
 
-		if ((buu == "yes")) {
+		if (answer == "yes") {
 
 
 			// Skips the link when the exit URL is blank or a single character, but still quits.
@@ -70,13 +69,13 @@ internal class WebViewCallbackTest2 : Kogarasi.WebView.IWebViewCallback
 
 			
 		} else 
-			if ((buu == "no")) {
+			if (answer == "no") {
 			
 			WebViewTest.mee.webview2.SetVisibility (false);
 			
 			WebViewTest.ismoreGamesShowing = false;
 			
-		} else if ((buu == "rateit")) {
+		} else if (answer == "rateit") {
 			
 			WebViewTest.mee.webview2.SetVisibility (false);
 			
@@ -85,10 +84,9 @@ internal class WebViewCallbackTest2 : Kogarasi.WebView.IWebViewCallback
 			Application.OpenURL ("market://details?id="+gameConfigs.APP_ID);
 			
 		} else
-		if ((buu.Length) > 8) {
+		if (answer.Length > 8) {
 			//specific game id
-			string tempID = "market://details?id=" + buu;
-			Application.OpenURL (tempID);
+			Application.OpenURL ("market://details?id=" + answer);
 			
 		} else {
 			
