@@ -50,7 +50,7 @@ public class PlyerMStright : MonoBehaviour
 	LoopTrackCs lt;
 	bool feltDown = false;
 	public ParticleEmitter waterPartcls;
-	float XX, YY, tempx, tempy;
+	float dx, dy, absDx, absDy;
 	public float PlayerVelocity = 100f;
 	bool canPlayerMove = false;
 	bool gameactive = false;
@@ -120,33 +120,33 @@ public class PlyerMStright : MonoBehaviour
                 }
             if (Input.GetMouseButton(0) && Gui_PlayArea.gamePause == false)
             {
-                XX = Input.mousePosition.x - currentPos.x;
-                YY = Input.mousePosition.y - currentPos.y;
+                dx = Input.mousePosition.x - currentPos.x;
+                dy = Input.mousePosition.y - currentPos.y;
 
-                if (XX < 0)
+                if (dx < 0)
                 {
-                    tempx = -1 * XX;
+                    absDx = -1 * dx;
                 }
                 else
                 {
-                    tempx = XX;
+                    absDx = dx;
                 }
-                if (YY < 0)
+                if (dy < 0)
                 {
-                    tempy = -1 * YY;
+                    absDy = -1 * dy;
                 }
                 else
                 {
-                    tempy = YY;
+                    absDy = dy;
                 }
 
                 if (canPlayerMove == true)
                 {
-                    if (tempx > tempy)
+                    if (absDx > absDy)
                     {
-                        if (tempx > minimumDrag)
+                        if (absDx > minimumDrag)
                         {
-                            if (XX < 0)
+                            if (dx < 0)
                             {
                                 LeftTurn();
                                 canPlayerMove = false;
@@ -158,10 +158,10 @@ public class PlyerMStright : MonoBehaviour
                             }
                         }
                     }
-                    else if (tempy > minimumDrag)
+                    else if (absDy > minimumDrag)
                     {
                         {
-                            if (YY < 0)
+                            if (dy < 0)
                             {
                                 Roll();
                                 canPlayerMove = false;

@@ -11,8 +11,8 @@ private int tapDistance;
 public GUIText gText;
 public GUIText xxText;
 public GUIText yyText;
-private float XX;
-private float YY;
+private float dx;
+private float dy;
 
 	// Use this for initialization
 	void Start () {
@@ -28,18 +28,18 @@ private float YY;
 		}
 		if(Input.GetMouseButton(0)&&activeInput)
 		{	
-		XX = Input.mousePosition.x-currentPos.x;
-        YY = Input.mousePosition.y-currentPos.y; 
+		dx = Input.mousePosition.x-currentPos.x;
+        dy = Input.mousePosition.y-currentPos.y; 
 		
 		// The axis that moved further decides the label, e.g. dx 30 and dy -10 gives Right; equal
 		// moves leave the label unchanged.
-		if(XX>Mathf.Abs(YY))
+		if(dx>Mathf.Abs(dy))
 			gText.text = "Right";
-		else if(YY>Mathf.Abs(XX))
+		else if(dy>Mathf.Abs(dx))
 			gText.text = "Up";
-		else if(-YY>Mathf.Abs(XX))
+		else if(-dy>Mathf.Abs(dx))
 			gText.text = "Down";
-		else if(-XX>Mathf.Abs(YY))
+		else if(-dx>Mathf.Abs(dy))
 			gText.text = "Left";
 		
 		}
