@@ -398,16 +398,16 @@ public class PlyerMStright : MonoBehaviour
 		playlooptrack = false;
 	}
 
-	void OnTriggerEnter(Collider cold)
+	void OnTriggerEnter(Collider other)
 	{
-		if (cold.name == "Coinn")
+		if (other.name == "Coinn")
 		{
 			if (magnetEnabled == true)
 			{
-				StartCoroutine(ActivateCoin(cold.gameObject));
+				StartCoroutine(ActivateCoin(other.gameObject));
 			}
 			else
-			   cold.gameObject.SetActive(false);			
+			   other.gameObject.SetActive(false);			
 			if (playlooptrack == false)
 			{
 				audio.PlayOneShot(coinClip);
@@ -421,7 +421,7 @@ public class PlyerMStright : MonoBehaviour
 				Gui_PlayArea.gui.Coins += 2;
 			}
 		}
-		if(cold.tag=="Obstacle")
+		if(other.tag=="Obstacle")
 			{
 			audio.PlayOneShot(fallClip);
 			
@@ -430,26 +430,26 @@ public class PlyerMStright : MonoBehaviour
 						Fall();
 					}
 			}
-			if(cold.tag=="zomb" && boosterEnabled==false)
+			if(other.tag=="zomb" && boosterEnabled==false)
 			{
 				Fall();
 			}
-			if(cold.tag=="Trigeer")
+			if(other.tag=="Trigeer")
 			{
-				cold.gameObject.SetActive(false);
+				other.gameObject.SetActive(false);
 				LoopTrackCs.fortrain = true;
 				Invoke("fortrainstop", 1);
 			}
-			if(cold.tag=="Glass")
+			if(other.tag=="Glass")
 			{
-			glasss = cold.gameObject;
+			glasss = other.gameObject;
 			audio.PlayOneShot(glassClip);
 			audio.Play();
-			cold.transform.renderer.enabled=false;
+			other.transform.renderer.enabled=false;
 			LoopTrackCs.forglass.SetActive(true);
 			Invoke("glassactive", 0.5f);
 			}
-		if(cold.name == "Bonus")
+		if(other.name == "Bonus")
 		 {
 			audio.PlayOneShot(magnetClip);
 			forparticals = true;
@@ -462,7 +462,7 @@ public class PlyerMStright : MonoBehaviour
 			StartCoroutine(addtheme());
 		 }
 		
-		if(cold.tag=="Booster")
+		if(other.tag=="Booster")
 			{
 			audio.PlayOneShot(magnetClip);
 			forparticals = true;
@@ -482,38 +482,38 @@ public class PlyerMStright : MonoBehaviour
 				anim.SetBool("Fly",true);
 			}
 		
-	     if(cold.tag=="Magnet")
+	     if(other.tag=="Magnet")
 		 {
 			powertime.poweractive = true;
 			forparticals = true;
 			audio.PlayOneShot(magnetClip);
 			magnetEnabled = true;
 			print("Enable Magnet now"+Time.time);
-	     	cold.transform.position = new Vector3(cold.transform.position.x, cold.transform.position.y, cold.transform.position.z - 50);
+	     	other.transform.position = new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z - 50);
 	     }
-		if(cold.tag == "Doublex")
+		if(other.tag == "Doublex")
 		{
 			audio.PlayOneShot(magnetClip);
 			powertime.poweractive = true;
 
 			forparticals = true;
 			coinsDoublex = true;
-			cold.transform.position = new Vector3(cold.transform.position.x, cold.transform.position.y, cold.transform.position.z - 50);
+			other.transform.position = new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z - 50);
 		}
-		if (cold.gameObject.name == "camNormalTrigger")
+		if (other.gameObject.name == "camNormalTrigger")
 		{
 			StartCoroutine(getCameraDown());
 		}
-		if(cold.tag=="Key")
+		if(other.tag=="Key")
 		{
 			audio.PlayOneShot(magnetClip);
 
 		forparticals = true;
 			PlayerPrefs.SetInt(GameEnums.Keys, PlayerPrefs.GetInt(GameEnums.Keys) + 1);
-		cold.transform.position = new Vector3(cold.transform.position.x, cold.transform.position.y, cold.transform.position.z - 50);
+		other.transform.position = new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z - 50);
 		}
 		
-		if(cold.tag=="Magicbox")
+		if(other.tag=="Magicbox")
 		 {
 			powertime.poweractive = true;
 			audio.PlayOneShot(magnetClip);
@@ -522,35 +522,35 @@ public class PlyerMStright : MonoBehaviour
 		forparticals = true;
 		Gui_PlayArea.gui.Coins += 100;
 		StartCoroutine("magicfalse");
-		print(cold.gameObject.name + "name    ");
-		cold.transform.position = new Vector3(cold.transform.position.x, cold.transform.position.y, cold.transform.position.z - 50);
+		print(other.gameObject.name + "name    ");
+		other.transform.position = new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z - 50);
 	     }
 		
-		if(cold.tag=="Ramp")
+		if(other.tag=="Ramp")
 		{
 			SmoothFollowCs.mee.runOnGround = false;
 			playerY = myplayer.transform.position.y;
 		}
 		
-		if(cold.tag =="SlideObstacle" && anim.GetBool("Roll")==false)
+		if(other.tag =="SlideObstacle" && anim.GetBool("Roll")==false)
 		   Fall();
-		if(cold.tag=="startPoint")
+		if(other.tag=="startPoint")
 		{
-			if (cold.transform.parent != null)
-			print("SavePointReceived" + cold.transform.parent.name);
+			if (other.transform.parent != null)
+			print("SavePointReceived" + other.transform.parent.name);
 			
 			playerRestore=transform.position;
 			playerRestore2=myplayer.transform.position;
 			restoreIndex=currentIndex;
-	        if (cold.transform.position.x > 5)
+	        if (other.transform.position.x > 5)
 	        {
 	            restoreIndex = 2;
 	        }
-	        else if ((cold.transform.position.x < 5) && (cold.transform.position.x > -5))
+	        else if ((other.transform.position.x < 5) && (other.transform.position.x > -5))
 	        {
 	            restoreIndex = 1;
 	        }
-	        else if (cold.transform.position.x < -5)
+	        else if (other.transform.position.x < -5)
 	        {
 	            restoreIndex = 0;
 	        }

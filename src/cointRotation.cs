@@ -64,9 +64,9 @@ public class cointRotation : MonoBehaviour {
 	{
 	}
 
-	void OnTriggerEnter(Collider cold)
+	void OnTriggerEnter(Collider other)
 	{
-		if (cold.tag == "Player")
+		if (other.tag == "Player")
 		{
 			if ( PlyerMStright.magnetEnabled )
 			{

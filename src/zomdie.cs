@@ -14,11 +14,11 @@ public class zomdie : MonoBehaviour {
 
 	}	
 	
-	void OnTriggerEnter(Collider oppobj)
+	void OnTriggerEnter(Collider other)
 	{
-		if (oppobj.tag == "Bullet")
+		if (other.tag == "Bullet")
 		{
-			zombeattak = oppobj.gameObject;
+			zombeattak = other.gameObject;
 			print ("hurray.......");
 			this.collider.enabled=false;
 			zombanim.CrossFade("die",0.0f);
