@@ -68,9 +68,9 @@ public class SmoothFollowCs : MonoBehaviour
 	private float tempgamespeeds;
 	private float tempballspeeds;
 
-	private bool tempBool;
+	private bool takeoffHeightSaved;
 
-	private float tempTval;
+	private float takeoffHeight;
 	      
 	void Start()
 	{
@@ -110,9 +110,9 @@ public class SmoothFollowCs : MonoBehaviour
 
 			transform.localEulerAngles = new Vector3(10.0f,0.0f,0);
 
-			// Update has not run yet, so wantedPosition and tempTval still hold their zero
+			// Update has not run yet, so wantedPosition and takeoffHeight still hold their zero
 			// defaults. The lerp therefore heads toward (presX, 0, 4.5).
-			requiredPos =Vector3.Lerp(transform.position,new Vector3(presX,tempTval,wantedPosition.z-presZ),Time.deltaTime * damping*2);
+			requiredPos =Vector3.Lerp(transform.position,new Vector3(presX,takeoffHeight,wantedPosition.z-presZ),Time.deltaTime * damping*2);
 
 			print ("fromlvlfail");
 		}
@@ -196,7 +196,7 @@ public class SmoothFollowCs : MonoBehaviour
 
 							// Re-arms the one-time height capture for the next time the runner
 							// leaves the ground.
-							tempBool =false;
+							takeoffHeightSaved =false;
 
 							if(PlyerMStright.bonusEnabled)
 							{
@@ -248,21 +248,21 @@ public class SmoothFollowCs : MonoBehaviour
 
 								transform.localEulerAngles = new Vector3(10.0f,0.0f,0);
 
-								// Uses tempTval, the height saved at the last takeoff, or 0 before
+								// Uses takeoffHeight, the height saved at the last takeoff, or 0 before
 								// any jump, rather than presY.
-								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,tempTval,wantedPosition.z-presZ),Time.deltaTime * damping*2);
+								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,takeoffHeight,wantedPosition.z-presZ),Time.deltaTime * damping*2);
 							}
 							
 
 						 }else
 						 {
 
-							if(!tempBool)
+							if(!takeoffHeightSaved)
 							{
 							// Captured once per airborne stretch, so the camera height stays at
 							// the takeoff height minus 0.5 for the whole jump.
-							tempTval = transform.position.y-0.5f;
-							tempBool = true;
+							takeoffHeight = transform.position.y-0.5f;
+							takeoffHeightSaved = true;
 							}
 							
 							if(PlyerMStright.bonusEnabled)
@@ -276,7 +276,7 @@ public class SmoothFollowCs : MonoBehaviour
 								presX = transform.position.x+18.0f;
 								presY = transform.position.y+1.5f;
 								presZ = -70.0f;
-								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,tempTval,wantedPosition.z-presZ),Time.deltaTime * damping*2);
+								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,takeoffHeight,wantedPosition.z-presZ),Time.deltaTime * damping*2);
 							}
 							
 							if(!PlyerMStright.bonusEnabled && !PlyerMStright.boosterEnabled && gamestrat)
@@ -293,14 +293,14 @@ public class SmoothFollowCs : MonoBehaviour
 							
 								transform.localEulerAngles = new Vector3(10.0f,0.0f,0);
 
-								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,tempTval,wantedPosition.z-presZ),Time.deltaTime * damping*2);
+								requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,takeoffHeight,wantedPosition.z-presZ),Time.deltaTime * damping*2);
 							}
 							
 							// Runs after the other branches and replaces their result with a lerp
 							// at twice the rate (damping*4).
 							if(PlyerMStright.boosteractive)
 							{
-							requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,tempTval,wantedPosition.z-presZ),Time.deltaTime * damping*4);
+							requiredPos=Vector3.Lerp(transform.position,new Vector3(presX,takeoffHeight,wantedPosition.z-presZ),Time.deltaTime * damping*4);
 							}
 						}
 

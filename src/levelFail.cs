@@ -34,7 +34,7 @@ public class levelFail : MonoBehaviour {
 	int TotalDistancePrev;
 	int TotalDistance;
 	int BestDistance;
-	private bool tempBool;
+	private bool resultsSaved;
 	
 	
 	
@@ -76,10 +76,10 @@ public class levelFail : MonoBehaviour {
 		textStyle.font = _font ;
 		textStyle.fontSize= Screen.width /18 ;
 		textStyle2.fontSize= Screen.width /20 ;
-		// tempBool latches after the first pass, so the save and the submission happen once per
+		// resultsSaved latches after the first pass, so the save and the submission happen once per
 		// screen even though OnGUI runs several times a frame; without it the coins would be added
 		// again on every call.
-		if(PlyerMStright.playerStraight.StopRun &&  tempBool==false){
+		if(PlyerMStright.playerStraight.StopRun &&  resultsSaved==false){
 			// Example: a saved total of 120 plus 30 coins from this run writes back 150.
 			TotalCoins = PlayerPrefs.GetInt(GameEnums.Coins) + Gui_PlayArea.gui.Coins;
 			PlayerPrefs.SetInt(GameEnums.Coins, TotalCoins);
@@ -105,7 +105,7 @@ public class levelFail : MonoBehaviour {
 			if(BestDistance >4000) PlayGameServices.unlockAchievement(GSConfig.ACH_4,true);
 			if(BestDistance >5000) PlayGameServices.unlockAchievement(GSConfig.ACH_5,true);
 		
-			tempBool = true;
+			resultsSaved = true;
 		}
 		
 		
