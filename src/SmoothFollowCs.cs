@@ -409,12 +409,8 @@ public class SmoothFollowCs : MonoBehaviour
 	{
 		
 		
-		var rotation=  transform.localEulerAngles.x;
-		
-		rotation = 20;
-		
 		// Set the wanted altutude angle
-		transform.localEulerAngles = new Vector3(rotation,0 , 0);
+		transform.localEulerAngles = new Vector3(20,0 , 0);
 		
 
 	}// smooth look at
