@@ -112,8 +112,8 @@ public class LoopTrackCs : MonoBehaviour
         gameConfigs.mee.runActions(LoadXML.INGAME_page, 1);
         this.coinPos = new int[] { 10, 0, -10 };
         this.help1.pixelInset = new Rect(0f, 0f, Screen.width / 4f, Screen.width / 4f);
-        this.help2.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 4), Screen.width / 4f);
-        this.help3.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 4), Screen.width / 4f);
+        this.help2.pixelInset = new Rect(0f, 0f, Screen.width / 4, Screen.width / 4f);
+        this.help3.pixelInset = new Rect(0f, 0f, Screen.width / 4, Screen.width / 4f);
         this.help4.pixelInset = new Rect(0f, 0f, Screen.width / 4f, Screen.width / 4f);
         this.ChartoLoad = Menu_Vallavex.charSelected;
 
@@ -1347,7 +1347,7 @@ public class LoopTrackCs : MonoBehaviour
                 this.RandomPlace = UnityEngine.Random.Range(0, 3);
                 int value2 = RandNoRepeat(0, obsGroup.transform.GetChildCount());
                 float num2 = UnityEngine.Random.Range(obsGroup.transform.GetChild(i).transform.position.z + 100f, obsGroup.transform.GetChild(i).transform.position.z + 200f);
-                obsGroup.transform.GetChild(i).transform.position = new Vector3((float)this.coinPos[this.RandomPlace], obsGroup.transform.GetChild(i).transform.position.y, obsGroup.transform.GetChild(i).transform.position.z);
+                obsGroup.transform.GetChild(i).transform.position = new Vector3(this.coinPos[this.RandomPlace], obsGroup.transform.GetChild(i).transform.position.y, obsGroup.transform.GetChild(i).transform.position.z);
             }
         }
         once = false;
