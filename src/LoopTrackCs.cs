@@ -589,84 +589,84 @@ public class LoopTrackCs : MonoBehaviour
     {
         if (check1 == true)
         {
-            float a = (this.track2.boosterPlaces[this.randomTheme].position.z - this.Player.transform.position.z) / 2;
-            float b = (this.track1.boosterPlaces[this.randomTheme].position.z - this.Player.transform.position.z) / 2;
-            float[] d = new float[] { a, b };
-            Vector3[] c = new Vector3[] { this.track2.boosterPlaces[this.randomTheme].position, this.track1.boosterPlaces[this.randomTheme].position };
-            int num = UnityEngine.Random.Range(0, 2);
+            float[] halfGaps = new float[] {
+                (this.track2.boosterPlaces[this.randomTheme].position.z - this.Player.transform.position.z) / 2,
+                (this.track1.boosterPlaces[this.randomTheme].position.z - this.Player.transform.position.z) / 2 };
+            Vector3[] places = new Vector3[] { this.track2.boosterPlaces[this.randomTheme].position, this.track1.boosterPlaces[this.randomTheme].position };
+            int group = UnityEngine.Random.Range(0, 2);
             if (!PlyerMStright.bonusEnabled && !PlyerMStright.coinsDoublex && !PlyerMStright.magnetEnabled)
             {
-                 int num2 = UnityEngine.Random.Range(0, 6);
-                 if (num2 == 1)
+                 int power = UnityEngine.Random.Range(0, 6);
+                 if (power == 1)
                  {
                      if (this.keyscount == 3)
                      {
-                         num2 = 1;
+                         power = 1;
                          keyscount = 1;
                      }
                      else
                      {
                          this.keyscount++;
-                         num2 = 7;
+                         power = 7;
                      }
 
                  }
-                 if (num2 == 2)
+                 if (power == 2)
                  {
-                     num2 = 4;
+                     power = 4;
                  }
-                 if (num2 == 0)
+                 if (power == 0)
                  {
                      if (this.magnetcount == 3)
                      {
-                         num2 = 0;
+                         power = 0;
                          magnetcount = 1;
                      }
                      else
                      {
                          this.magnetcount++;
-                         num2 = 4;
+                         power = 4;
                      }
                         
                  }
-                 if (num2 == 3)
+                 if (power == 3)
                  {
                      if (this.doblecoincount == 3)
                      {
-                         num2 = 3;
+                         power = 3;
                          this.doblecoincount = 1;
                      }
                      else
                      {
                          this.doblecoincount++;
-                         num2 = 7;
+                         power = 7;
                      }
                         
                  }
-                 switch (num2)
+                 switch (power)
                  {
                      case 0:
-                         print(d[num] + " :: magnet :: " + this.check1);
-                         if (d[num] > 100f && this.check1)
+                         print(halfGaps[group] + " :: magnet :: " + this.check1);
+                         if (halfGaps[group] > 100f && this.check1)
                          {
                              print("magnet" + this.magnet);
                              this.check1 = false;
-                             this.magnet.transform.position = c[num];
+                             this.magnet.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 1:
                          print("keys");
-                         if (d[num] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.check1)
                          {
                              this.check1 = false;
-                             this.Key.transform.position = c[num];
+                             this.Key.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 2:
                          print("booster");
-                         if (d[num] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.check1)
                          {
                              this.check1 = false;
                              StartCoroutine("callbackmagnet");
@@ -676,19 +676,19 @@ public class LoopTrackCs : MonoBehaviour
                          break;
                      case 4:
                          print(" ***MagicBox ");
-                         if (d[num] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.check1)
                          {
                              this.check1 = false;
-                             this.magicbox.transform.position = c[num];
+                             this.magicbox.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 5:
                          print("***CoinsDouble ");
-                         if (d[num] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.check1)
                          {
                              this.check1 = false;
-                             this.coinsdouble.transform.position = c[num];
+                             this.coinsdouble.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
