@@ -55,7 +55,7 @@ public class LoopTrackCs : MonoBehaviour
 
     private float limitToCreatTrack = 10f;
     private float tempLength = 434f;
-    private bool check1 = true;
+    private bool canPlacePowerUp = true;
     public GameObject[] ObstacleSet;
     public int[] coinPos;
     public GameObject[] coinSet;
@@ -77,7 +77,7 @@ public class LoopTrackCs : MonoBehaviour
     private int randomTheme = 0;
     private int MaxRandomRange = 0;
     private int MinRandomRange = 0;
-    private int R = 0;
+    private int lastTheme = 0;
 
     private string ChartoLoad = string.Empty;
     private List<int> usedValues = new List<int>();
@@ -388,7 +388,7 @@ public class LoopTrackCs : MonoBehaviour
             this.randomTheme = 0;
             this.MaxRandomRange = 0;
             this.MinRandomRange = 0;
-            this.R = 0;
+            this.lastTheme = 0;
             bool1 = false;
             bool2 = false;
             bool3 = false;
@@ -472,7 +472,7 @@ public class LoopTrackCs : MonoBehaviour
                 if (!PlyerMStright.boosteractive && !PlyerMStright.bonusactive)
                 {
                     randomTheme = UnityEngine.Random.Range(MinRandomRange, MaxRandomRange);
-                    if (randomTheme == R)
+                    if (randomTheme == lastTheme)
                     {
                         randomTheme++;
                     }
@@ -480,7 +480,7 @@ public class LoopTrackCs : MonoBehaviour
                     {
                         randomTheme -= 2;
                     }
-                    R = randomTheme;
+                    lastTheme = randomTheme;
                     if (SmoothFollowCs.gamestrat)
                     {
                         if (PlayerXpos > 2000f && PlayerXpos < 3000f)
@@ -551,11 +551,11 @@ public class LoopTrackCs : MonoBehaviour
                 this.TempIncNumb2 = 0;
                 
                 this.powerUpCheck();
-                if (PlayerXpos > powerups[randompowers].transform.position.z && check1)
+                if (PlayerXpos > powerups[randompowers].transform.position.z && canPlacePowerUp)
                 {
                     if (!PlyerMStright.bonusactive && !PlyerMStright.boosteractive)
                     {
-                        check1 = false;
+                        canPlacePowerUp = false;
                         powerups[randompowers].transform.position = (track2.boosterPlaces[randomTheme].position);
                         Booster.checkRayCast = true;
                         StartCoroutine("callbackmagnet");
@@ -564,9 +564,9 @@ public class LoopTrackCs : MonoBehaviour
                 }
 
 
-                if (PlayerXpos > (Key.transform.position.z) && check1)
+                if (PlayerXpos > (Key.transform.position.z) && canPlacePowerUp)
                 {
-                        check1 = false;
+                        canPlacePowerUp = false;
                         Booster.checkRayCast = true;
                         StartCoroutine("callbackKey");
                 }
@@ -587,7 +587,7 @@ public class LoopTrackCs : MonoBehaviour
 
     private void powerUpCheck()
     {
-        if (check1 == true)
+        if (canPlacePowerUp == true)
         {
             float[] halfGaps = new float[] {
                 (this.track2.boosterPlaces[this.randomTheme].position.z - this.Player.transform.position.z) / 2,
@@ -646,29 +646,29 @@ public class LoopTrackCs : MonoBehaviour
                  switch (power)
                  {
                      case 0:
-                         print(halfGaps[group] + " :: magnet :: " + this.check1);
-                         if (halfGaps[group] > 100f && this.check1)
+                         print(halfGaps[group] + " :: magnet :: " + this.canPlacePowerUp);
+                         if (halfGaps[group] > 100f && this.canPlacePowerUp)
                          {
                              print("magnet" + this.magnet);
-                             this.check1 = false;
+                             this.canPlacePowerUp = false;
                              this.magnet.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 1:
                          print("keys");
-                         if (halfGaps[group] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.canPlacePowerUp)
                          {
-                             this.check1 = false;
+                             this.canPlacePowerUp = false;
                              this.Key.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 2:
                          print("booster");
-                         if (halfGaps[group] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.canPlacePowerUp)
                          {
-                             this.check1 = false;
+                             this.canPlacePowerUp = false;
                              StartCoroutine("callbackmagnet");
                          }
                          break;
@@ -676,18 +676,18 @@ public class LoopTrackCs : MonoBehaviour
                          break;
                      case 4:
                          print(" ***MagicBox ");
-                         if (halfGaps[group] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.canPlacePowerUp)
                          {
-                             this.check1 = false;
+                             this.canPlacePowerUp = false;
                              this.magicbox.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
                          break;
                      case 5:
                          print("***CoinsDouble ");
-                         if (halfGaps[group] > 150f && this.check1)
+                         if (halfGaps[group] > 150f && this.canPlacePowerUp)
                          {
-                             this.check1 = false;
+                             this.canPlacePowerUp = false;
                              this.coinsdouble.transform.position = places[group];
                              StartCoroutine("callbackmagnet");
                          }
@@ -699,12 +699,12 @@ public class LoopTrackCs : MonoBehaviour
     IEnumerator callbackKey()
     {
         yield return new WaitForSeconds(100f);
-        this.check1 = true;
+        this.canPlacePowerUp = true;
     }
     IEnumerator callbackmagnet()
     {
         yield return new WaitForSeconds(5f);
-        this.check1 = true;
+        this.canPlacePowerUp = true;
     }
     private void restOfThemes(GameObject[] gm)
     {
