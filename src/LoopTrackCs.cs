@@ -54,7 +54,7 @@ public class LoopTrackCs : MonoBehaviour
     private int tnum0 = 0;
 
     private float limitToCreatTrack = 10f;
-    private float tempLength = 434f;
+    private float groupLength = 434f;
     private bool canPlacePowerUp = true;
     public GameObject[] ObstacleSet;
     public int[] coinPos;
@@ -399,7 +399,7 @@ public class LoopTrackCs : MonoBehaviour
             buildDistance = 100;
             Speed = 0.5f;
             limitToCreatTrack = 300f;
-            tempLength = 434f;
+            groupLength = 434f;
 
             this.TrackGroup2[this.tnum1].transform.position = new Vector3(this.TrackGroup2[this.tnum0].transform.position.x, this.TrackGroup2[this.tnum0].transform.position.y, 1401.145f);
             this.TrackGroup2[this.tnum0].transform.position = new Vector3(this.TrackGroup2[this.tnum1].transform.position.x, this.TrackGroup2[this.tnum1].transform.position.y, 1835.129f);
@@ -440,7 +440,7 @@ public class LoopTrackCs : MonoBehaviour
         {
             if (this.PlayerXpos >= this.TrackGroup2[tnum0].transform.position.z - limitToCreatTrack)
             {
-                TrackGroup2[tnum1].transform.position = new Vector3(TrackGroup2[tnum0].transform.position.x, TrackGroup2[tnum0].transform.position.y, TrackGroup2[tnum0].transform.position.z + tempLength);
+                TrackGroup2[tnum1].transform.position = new Vector3(TrackGroup2[tnum0].transform.position.x, TrackGroup2[tnum0].transform.position.y, TrackGroup2[tnum0].transform.position.z + groupLength);
 
                
                 this.bool1 = true;
@@ -516,7 +516,7 @@ public class LoopTrackCs : MonoBehaviour
         {
             if (this.PlayerXpos >= this.TrackGroup2[tnum1].transform.position.z - limitToCreatTrack)
             {
-                TrackGroup2[tnum0].transform.position = new Vector3(TrackGroup2[tnum1].transform.position.x, TrackGroup2[tnum1].transform.position.y,  TrackGroup2[tnum1].transform.position.z + tempLength);
+                TrackGroup2[tnum0].transform.position = new Vector3(TrackGroup2[tnum1].transform.position.x, TrackGroup2[tnum1].transform.position.y,  TrackGroup2[tnum1].transform.position.z + groupLength);
         
                 bool2 = false;
                 this.bool1 = false;
