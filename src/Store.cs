@@ -12,8 +12,8 @@ using System.Collections.Generic;
 public class Store : MonoBehaviour {
 
 
-	private GameObject lockTex1;
-	private GameObject lockTex2;
+	private GameObject unlockAdsBtn;
+	private GameObject unlockCharBtn;
 	private int CoinstoBuy;
 
 	public GUITexture homeBtn;
@@ -57,8 +57,8 @@ public class Store : MonoBehaviour {
 
 		// Found by name once, so checkLocks can hide them later. GameObject.Find returns only
 		// active objects.
-		lockTex1 = GameObject.Find ("UnlockAdsBtn");
-		lockTex2 = GameObject.Find ("UnlockCharBtn");
+		unlockAdsBtn = GameObject.Find ("UnlockAdsBtn");
+		unlockCharBtn = GameObject.Find ("UnlockCharBtn");
 
 		checkLocks();
 
@@ -209,13 +209,13 @@ public class Store : MonoBehaviour {
 		if (PlayerPrefs.GetString (GameEnums.NoAds) == "true") {
 
 
-			lockTex1.gameObject.SetActive(false);
+			unlockAdsBtn.gameObject.SetActive(false);
 				}
 
 		if (PlayerPrefs.GetString (GameEnums.TotalUnlockedChars) == "true") {
 
 
-			lockTex2.gameObject.SetActive(false);
+			unlockCharBtn.gameObject.SetActive(false);
 		}
 	
 
