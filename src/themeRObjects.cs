@@ -15,9 +15,9 @@ public class themeRObjects : MonoBehaviour {
 	public void randomObjs () {
 		if (objects.Length > 0 && some.Count > 0) {
 				for (int i = 0; i < objects.Length; i++) {
-						int temp = Random.Range (0, 3);
+						int lane = Random.Range (0, 3);
 						print (objects[i].name+"some"+some[i].name);
-						objects [i].transform.localPosition = new Vector3 (Xposes [temp], some [i].localPosition.y, some [i].localPosition.z);
+						objects [i].transform.localPosition = new Vector3 (Xposes [lane], some [i].localPosition.y, some [i].localPosition.z);
 				}
 				
 		}
