@@ -31,10 +31,10 @@ public class Menu_Vallavex : MonoBehaviour
 		GameObject setingsfbmain;
 		GameObject setingsfbdwn;
 		GameObject Upgchericonmainposs;
-		float xval;
-		float xdashval;
-		float ydashval;
-		float zval;
+		float aspectRatio;
+		float scaledWidth;
+		float widthDivisor;
+		float heightDivisor;
 		bool upgactive;
 		bool menuactive;
 		bool setingsactive;
@@ -900,38 +900,38 @@ public class Menu_Vallavex : MonoBehaviour
 				foreach (GUITexture mg in allscreens) {
 						if (  mg.gameObject.tag != "bg") {
 								buttoncalculations (mg.pixelInset.width, mg.pixelInset.height, 800f, 1280f);
-								mg.pixelInset = new Rect (-(Screen.width / ydashval) / 2, -(Screen.width / zval) / 2, (Screen.width / ydashval), (Screen.width / zval));
+								mg.pixelInset = new Rect (-(Screen.width / widthDivisor) / 2, -(Screen.width / heightDivisor) / 2, (Screen.width / widthDivisor), (Screen.width / heightDivisor));
 						} else {
 								mg.pixelInset = new Rect (-Screen.width / 2, -Screen.height / 2, Screen.width, Screen.height);
 						}
 				} 
 		}
 
-		private void xfun (float buttonwidth, float buttonheight)
+		private void aspectRatioFun (float buttonwidth, float buttonheight)
 		{
-				xval = buttonwidth / buttonheight;
+				aspectRatio = buttonwidth / buttonheight;
 		}
 
-		private void xdashfun (float buttonwidth, float pageres, float minscreen)
+		private void scaledWidthFun (float buttonwidth, float pageres, float minscreen)
 		{
-				xdashval = buttonwidth * minscreen / pageres;
+				scaledWidth = buttonwidth * minscreen / pageres;
 		}
 
-		private void ydashfun (float minscreen, float xdashval)
+		private void widthDivisorFun (float minscreen, float scaledWidth)
 		{
-				ydashval = minscreen / xdashval;
+				widthDivisor = minscreen / scaledWidth;
 		}
 
-		private void zfun ()
+		private void heightDivisorFun ()
 		{
-				zval = xval * ydashval;
+				heightDivisor = aspectRatio * widthDivisor;
 		}
 
 		private void buttoncalculations (float buttonwidth, float buttonheight, float pageres, float minscreen)
 		{
-				xfun (buttonwidth, buttonheight);
-				xdashfun (buttonwidth, pageres, minscreen);
-				ydashfun (minscreen, xdashval);
-				zfun ();
+				aspectRatioFun (buttonwidth, buttonheight);
+				scaledWidthFun (buttonwidth, pageres, minscreen);
+				widthDivisorFun (minscreen, scaledWidth);
+				heightDivisorFun ();
 		}
 }
