@@ -51,7 +51,7 @@ public class characterSelTween : MonoBehaviour
 		
 		TotalCoins = GameObject.Find ("TotalCoins").guiText;
 		TotalCoins.fontSize = Screen.width/18;
-		TotalCoins.text = ""+PlayerPrefs.GetInt(GameEnums.Coins).ToString ();
+		TotalCoins.text = PlayerPrefs.GetInt(GameEnums.Coins).ToString ();
 		
 		home.pixelInset =  new Rect(0,0,Screen.width/10,Screen.width/10);
 	}

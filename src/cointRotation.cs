@@ -54,7 +54,7 @@ public class cointRotation : MonoBehaviour {
 
 			if (range < 30)
 			{
-				this.transform.position = Vector3.MoveTowards(this.transform.position, new Vector3(player.position.x, player.position.y, player.position.z), Time.deltaTime * 200f);
+				this.transform.position = Vector3.MoveTowards(this.transform.position, player.position, Time.deltaTime * 200f);
 			}
 		}
 		
