@@ -43,8 +43,8 @@ public class LoopTrackCs : MonoBehaviour
     public static GameObject forglass;
 
     public static int h1Count = 0;
-    private bool bool1 = false;
-    private bool bool2 = false;
+    private bool reachedGroup0 = false;
+    private bool awaitingGroup1 = false;
     private bool bool3 = false;
     private bool track3Bool = false;
     private bool track4Bool = false;
@@ -389,8 +389,8 @@ public class LoopTrackCs : MonoBehaviour
             this.MaxRandomRange = 0;
             this.MinRandomRange = 0;
             this.lastTheme = 0;
-            bool1 = false;
-            bool2 = false;
+            reachedGroup0 = false;
+            awaitingGroup1 = false;
             bool3 = false;
             track3Bool = false;
             track4Bool = false;
@@ -436,15 +436,15 @@ public class LoopTrackCs : MonoBehaviour
                 this.restOfThemes(this.track1.themes);
             PlyerMStright.forfly = false;
         }
-        if (!bool1)
+        if (!reachedGroup0)
         {
             if (this.PlayerXpos >= this.TrackGroup2[tnum0].transform.position.z - limitToCreatTrack)
             {
                 TrackGroup2[tnum1].transform.position = new Vector3(TrackGroup2[tnum0].transform.position.x, TrackGroup2[tnum0].transform.position.y, TrackGroup2[tnum0].transform.position.z + groupLength);
 
                
-                this.bool1 = true;
-                this.bool2 = true;
+                this.reachedGroup0 = true;
+                this.awaitingGroup1 = true;
                 once = true;
                     if (PlyerMStright.playerStraight)
                     {
@@ -512,14 +512,14 @@ public class LoopTrackCs : MonoBehaviour
                 this.powerUpCheck();
             }
         }
-        if (this.bool2)
+        if (this.awaitingGroup1)
         {
             if (this.PlayerXpos >= this.TrackGroup2[tnum1].transform.position.z - limitToCreatTrack)
             {
                 TrackGroup2[tnum0].transform.position = new Vector3(TrackGroup2[tnum1].transform.position.x, TrackGroup2[tnum1].transform.position.y,  TrackGroup2[tnum1].transform.position.z + groupLength);
         
-                bool2 = false;
-                this.bool1 = false;
+                awaitingGroup1 = false;
+                this.reachedGroup0 = false;
                 print(TrackGroup2[tnum1]+ "number");
                
                 once = true;
