@@ -66,7 +66,7 @@ public class SmoothFollowCs : MonoBehaviour
 	private Vector3 requiredPos;
 
 	private float tempgamespeeds;
-	private float tempballspeeds;
+	private float tempanimspeeds;
 
 	private bool takeoffHeightSaved;
 
@@ -134,7 +134,7 @@ public class SmoothFollowCs : MonoBehaviour
 		// so only one removeBonus coroutine starts per request.
 		if (tempspeedsave) {
 			tempgamespeeds = PlyerMStright.playerStraight.PlayerVelocity;
-			tempballspeeds=PlyerMStright.playerStraight.anim.speed;
+			tempanimspeeds=PlyerMStright.playerStraight.anim.speed;
 
 			print (tempgamespeeds+"tempgamespeeds");
 
@@ -375,7 +375,7 @@ public class SmoothFollowCs : MonoBehaviour
 		print ("forspeed");
 
 		PlyerMStright.playerStraight.PlayerVelocity = tempgamespeeds;
-		PlyerMStright.playerStraight.anim.speed=tempballspeeds;
+		PlyerMStright.playerStraight.anim.speed=tempanimspeeds;
 
 		print(PlyerMStright.playerStraight.PlayerVelocity+"vvvvvvvvvvvvvvvvv");
 		StopCoroutine("removeBonus");
